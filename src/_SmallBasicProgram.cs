@@ -26,14 +26,14 @@ internal sealed class _SmallBasicProgram
         GraphicsWindow.Width = width;
         GraphicsWindow.Height = height;
         x = 2;
-        // File lines 2 to width+1 each hold one column, so line x is drawn at pixel column x-1.
+        // File lines 2 to width+1 each hold one column, so line x is drawn at pixel column x-2.
         while (Primitive.ConvertToBoolean(x <= width + 1))
         {
             line = File.ReadLine(path, x);
             y = 1;
             while (Primitive.ConvertToBoolean(y <= height))
             {
-                // Character y of a line is row y, which makes each file line a column rather than
+                // Character y of a line is pixel row y-1, which makes each file line a column rather than
                 // a row. Text positions start at 1.
                 color = Text.GetSubText(line, y, 1);
                 if (Primitive.ConvertToBoolean(color == 0))
@@ -49,7 +49,7 @@ internal sealed class _SmallBasicProgram
                     color = "#0000FF";
                 }
                 // Any code other than 0, 1 or 2 is passed on unchanged as the colour.
-                GraphicsWindow.SetPixel(x - 1, y, color);
+                GraphicsWindow.SetPixel(x - 2, y - 1, color);
                 y += 1;
             }
             x += 1;

@@ -8,7 +8,7 @@ class Test
     static int Main()
     {
         Directory.CreateDirectory("C:/NTI2022Dev/4Task/cmake-build-debug");
-        File.WriteAllText("C:/NTI2022Dev/4Task/cmake-build-debug/output.txt", "4,3\n000\n100\n200\n000\n");
+        File.WriteAllText("C:/NTI2022Dev/4Task/cmake-build-debug/output.txt", "4,3\n000\n100\n200\n001\n");
         var shot = new Bitmap(9, 9);
         Application.Idle += (s, e) =>
         {
@@ -17,7 +17,7 @@ class Test
         };
         _SmallBasicProgram._Main();
         Func<int, int, int> at = (x, y) => shot.GetPixel(x, y).ToArgb() & 0xFFFFFF;
-        bool ok = at(1, 1) == 0 && at(2, 1) == 0xFF0000 && at(3, 1) == 0xFF && at(1, 2) == 0;
+        bool ok = at(0, 0) == 0 && at(1, 0) == 0xFF0000 && at(2, 0) == 0xFF && at(0, 1) == 0 && at(3, 2) == 0xFF0000;
         Console.WriteLine(ok ? "1 passed, 0 failed" : "0 passed, 1 failed");
         return ok ? 0 : 1;
     }
